@@ -316,7 +316,7 @@ namespace DORDANOR
             // previous image.
             if (rowPage == null) return;
 
-            _bitmap = new Bitmap(Application.StartupPath + "\\ScPLU\\" + rowPage.Bitmap);
+            _bitmap = new Bitmap(System.IO.Path.Combine(Application.StartupPath, "ScPLU", rowPage.Bitmap));
 
             using (Graphics g = this.CreateGraphics())
             {
