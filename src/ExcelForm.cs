@@ -1016,6 +1016,7 @@ namespace DORDANOR
                     field = row.Field;
                     if (!String.IsNullOrEmpty(field))
                     {
+                        if (field == "PC_UD_Plus") field = "PC_UD";
                         display = uiDataSet.PLU_Col.FindByField(field).Display;
                         break;
                     }

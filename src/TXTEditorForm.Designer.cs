@@ -904,6 +904,7 @@ namespace DORDANOR
             this.ToFile_ReadConst_RadioButton.Name = "ToFile_ReadConst_RadioButton";
             this.ToFile_ReadConst_RadioButton.TabStop = true;
             this.ToFile_ReadConst_RadioButton.UseVisualStyleBackColor = true;
+            this.ToFile_ReadConst_RadioButton.CheckedChanged += new System.EventHandler(this.ToFile_R_Changed);
             // 
             // ToFile_ReadMark_RadioButton
             // 
@@ -911,6 +912,7 @@ namespace DORDANOR
             this.ToFile_ReadMark_RadioButton.Name = "ToFile_ReadMark_RadioButton";
             this.ToFile_ReadMark_RadioButton.TabStop = true;
             this.ToFile_ReadMark_RadioButton.UseVisualStyleBackColor = true;
+            this.ToFile_ReadMark_RadioButton.CheckedChanged += new System.EventHandler(this.ToFile_R_Changed);
             // 
             // ToFile_LoadFrom_RadioButton
             // 
@@ -918,6 +920,7 @@ namespace DORDANOR
             this.ToFile_LoadFrom_RadioButton.Name = "ToFile_LoadFrom_RadioButton";
             this.ToFile_LoadFrom_RadioButton.TabStop = true;
             this.ToFile_LoadFrom_RadioButton.UseVisualStyleBackColor = true;
+            this.ToFile_LoadFrom_RadioButton.CheckedChanged += new System.EventHandler(this.ToFile_R_Changed);
             // 
             // ToFile_Keep_RadioButton
             // 
@@ -925,6 +928,7 @@ namespace DORDANOR
             this.ToFile_Keep_RadioButton.Name = "ToFile_Keep_RadioButton";
             this.ToFile_Keep_RadioButton.TabStop = true;
             this.ToFile_Keep_RadioButton.UseVisualStyleBackColor = true;
+            this.ToFile_Keep_RadioButton.CheckedChanged += new System.EventHandler(this.ToFile_R_Changed);
             // 
             // ToFile_ReadMark_ComboBox
             // 
@@ -933,6 +937,7 @@ namespace DORDANOR
             resources.ApplyResources(this.ToFile_ReadMark_ComboBox, "ToFile_ReadMark_ComboBox");
             this.ToFile_ReadMark_ComboBox.Name = "ToFile_ReadMark_ComboBox";
             this.ToFile_ReadMark_ComboBox.ValueMember = "Command";
+            this.ToFile_ReadMark_ComboBox.SelectedValueChanged += new System.EventHandler(this.ToFile_R_Changed);
             // 
             // ToFile_LoadFrom_ComboBox
             // 
@@ -942,6 +947,7 @@ namespace DORDANOR
             resources.ApplyResources(this.ToFile_LoadFrom_ComboBox, "ToFile_LoadFrom_ComboBox");
             this.ToFile_LoadFrom_ComboBox.Name = "ToFile_LoadFrom_ComboBox";
             this.ToFile_LoadFrom_ComboBox.ValueMember = "Command";
+            this.ToFile_LoadFrom_ComboBox.SelectedValueChanged += new System.EventHandler(this.ToFile_R_Changed);
             // 
             // fileTask_Content_BindingSource2
             // 
@@ -952,6 +958,7 @@ namespace DORDANOR
             // 
             resources.ApplyResources(this.ToFile_ReadConst_TextBox, "ToFile_ReadConst_TextBox");
             this.ToFile_ReadConst_TextBox.Name = "ToFile_ReadConst_TextBox";
+            this.ToFile_ReadConst_TextBox.TextChanged += new System.EventHandler(this.ToFile_R_Changed);
             // 
             // ToFile_W_Panel
             // 
@@ -977,6 +984,7 @@ namespace DORDANOR
             this.ToFile_JudgeMark_RadioButton.Name = "ToFile_JudgeMark_RadioButton";
             this.ToFile_JudgeMark_RadioButton.TabStop = true;
             this.ToFile_JudgeMark_RadioButton.UseVisualStyleBackColor = true;
+            this.ToFile_JudgeMark_RadioButton.CheckedChanged += new System.EventHandler(this.ToFile_W_Changed);
             // 
             // ToFile_JudgeMark_ComboBox
             // 
@@ -985,6 +993,7 @@ namespace DORDANOR
             resources.ApplyResources(this.ToFile_JudgeMark_ComboBox, "ToFile_JudgeMark_ComboBox");
             this.ToFile_JudgeMark_ComboBox.Name = "ToFile_JudgeMark_ComboBox";
             this.ToFile_JudgeMark_ComboBox.ValueMember = "Command";
+            this.ToFile_JudgeMark_ComboBox.SelectedValueChanged += new System.EventHandler(this.ToFile_W_Changed);
             // 
             // ToFile_WriteWith_SP_RadioButton
             // 
@@ -992,6 +1001,7 @@ namespace DORDANOR
             this.ToFile_WriteWith_SP_RadioButton.Name = "ToFile_WriteWith_SP_RadioButton";
             this.ToFile_WriteWith_SP_RadioButton.TabStop = true;
             this.ToFile_WriteWith_SP_RadioButton.UseVisualStyleBackColor = true;
+            this.ToFile_WriteWith_SP_RadioButton.CheckedChanged += new System.EventHandler(this.ToFile_W_Changed);
             // 
             // ToFile_WriteDirectly_RadioButton
             // 
@@ -999,6 +1009,7 @@ namespace DORDANOR
             this.ToFile_WriteDirectly_RadioButton.Name = "ToFile_WriteDirectly_RadioButton";
             this.ToFile_WriteDirectly_RadioButton.TabStop = true;
             this.ToFile_WriteDirectly_RadioButton.UseVisualStyleBackColor = true;
+            this.ToFile_WriteDirectly_RadioButton.CheckedChanged += new System.EventHandler(this.ToFile_W_Changed);
             // 
             // ToFile_GoOnIf_RadioButton
             // 
@@ -1006,6 +1017,7 @@ namespace DORDANOR
             this.ToFile_GoOnIf_RadioButton.Name = "ToFile_GoOnIf_RadioButton";
             this.ToFile_GoOnIf_RadioButton.TabStop = true;
             this.ToFile_GoOnIf_RadioButton.UseVisualStyleBackColor = true;
+            this.ToFile_GoOnIf_RadioButton.CheckedChanged += new System.EventHandler(this.ToFile_W_Changed);
             // 
             // ToFile_WriteBytes_RadioButton
             // 
@@ -1013,6 +1025,7 @@ namespace DORDANOR
             this.ToFile_WriteBytes_RadioButton.Name = "ToFile_WriteBytes_RadioButton";
             this.ToFile_WriteBytes_RadioButton.TabStop = true;
             this.ToFile_WriteBytes_RadioButton.UseVisualStyleBackColor = true;
+            this.ToFile_WriteBytes_RadioButton.CheckedChanged += new System.EventHandler(this.ToFile_W_Changed);
             // 
             // ToFile_WriteBytes_NumericUpDown
             // 
@@ -1033,6 +1046,7 @@ namespace DORDANOR
             0,
             0,
             0});
+            this.ToFile_WriteBytes_NumericUpDown.ValueChanged += new System.EventHandler(this.ToFile_W_Changed);
             // 
             // ToFile_WriteWith_CM_RadioButton
             // 
@@ -1040,22 +1054,26 @@ namespace DORDANOR
             this.ToFile_WriteWith_CM_RadioButton.Name = "ToFile_WriteWith_CM_RadioButton";
             this.ToFile_WriteWith_CM_RadioButton.TabStop = true;
             this.ToFile_WriteWith_CM_RadioButton.UseVisualStyleBackColor = true;
+            this.ToFile_WriteWith_CM_RadioButton.CheckedChanged += new System.EventHandler(this.ToFile_W_Changed);
             // 
             // ToFile_GoOnIf_TextBox
             // 
             resources.ApplyResources(this.ToFile_GoOnIf_TextBox, "ToFile_GoOnIf_TextBox");
             this.ToFile_GoOnIf_TextBox.Name = "ToFile_GoOnIf_TextBox";
+            this.ToFile_GoOnIf_TextBox.TextChanged += new System.EventHandler(this.ToFile_W_Changed);
             // 
             // ToFile_WriteWith_SP_TextBox
             // 
             resources.ApplyResources(this.ToFile_WriteWith_SP_TextBox, "ToFile_WriteWith_SP_TextBox");
             this.ToFile_WriteWith_SP_TextBox.Name = "ToFile_WriteWith_SP_TextBox";
+            this.ToFile_WriteWith_SP_TextBox.TextChanged += new System.EventHandler(this.ToFile_W_Changed);
             // 
             // ToFile_WriteWith_CM_ComboBox
             // 
             this.ToFile_WriteWith_CM_ComboBox.FormattingEnabled = true;
             resources.ApplyResources(this.ToFile_WriteWith_CM_ComboBox, "ToFile_WriteWith_CM_ComboBox");
             this.ToFile_WriteWith_CM_ComboBox.Name = "ToFile_WriteWith_CM_ComboBox";
+            this.ToFile_WriteWith_CM_ComboBox.SelectedValueChanged += new System.EventHandler(this.ToFile_W_Changed);
             // 
             // MB2_Label
             // 
@@ -1068,6 +1086,7 @@ namespace DORDANOR
             this.ToFile_NoSave_RadioButton.Name = "ToFile_NoSave_RadioButton";
             this.ToFile_NoSave_RadioButton.TabStop = true;
             this.ToFile_NoSave_RadioButton.UseVisualStyleBackColor = true;
+            this.ToFile_NoSave_RadioButton.CheckedChanged += new System.EventHandler(this.ToFile_W_Changed);
             // 
             // TXTEditorForm
             // 

@@ -922,6 +922,66 @@ namespace DORDANOR
         }
 
         /// <summary>
+        /// The UPL side of FromFile_R_Changed: where the written data is loaded from. If no option
+        /// is checked, cmd stays empty and the source reverts to "keep data".
+        /// </summary>
+        private void ToFile_R_Changed(object sender, EventArgs e)
+        {
+            ToFile_LoadFrom_ComboBox.Enabled = ToFile_LoadFrom_RadioButton.Checked;
+            ToFile_ReadConst_TextBox.Enabled = ToFile_ReadConst_RadioButton.Checked;
+            ToFile_ReadMark_ComboBox.Enabled = ToFile_ReadMark_RadioButton.Checked;
+            if (ptc_getting)
+                return;
+            string cmd = "";
+            if (ToFile_LoadFrom_RadioButton.Checked)
+                cmd = "@" + ToFile_LoadFrom_ComboBox.SelectedValue;
+            else if (ToFile_ReadConst_RadioButton.Checked)
+                cmd = "d" + ToFile_ReadConst_TextBox.Text;
+            else if (ToFile_ReadMark_RadioButton.Checked)
+                cmd = "z{" + ToFile_ReadMark_ComboBox.SelectedValue;
+            ptc_setcellvalue(cmd);
+        }
+
+        /// <summary>
+        /// The UPL side of FromFile_W_Changed: how the data is written. Tab is stored as a bare "S",
+        /// and a bare "L" writes the data directly.
+        /// </summary>
+        private void ToFile_W_Changed(object sender, EventArgs e)
+        {
+            ToFile_WriteWith_CM_ComboBox.Enabled = ToFile_WriteWith_CM_RadioButton.Checked;
+            ToFile_WriteWith_SP_TextBox.Enabled = ToFile_WriteWith_SP_RadioButton.Checked;
+            ToFile_WriteBytes_NumericUpDown.Enabled = ToFile_WriteBytes_RadioButton.Checked;
+            ToFile_GoOnIf_TextBox.Enabled = ToFile_GoOnIf_RadioButton.Checked;
+            ToFile_JudgeMark_ComboBox.Enabled = ToFile_JudgeMark_RadioButton.Checked;
+            if (ptc_getting)
+                return;
+            string cmd = "";
+            if (ToFile_WriteWith_CM_RadioButton.Checked)
+            {
+                if ((string)ToFile_WriteWith_CM_ComboBox.SelectedValue == "\t")
+                    cmd = "S";
+                else
+                    cmd = "S" + ToFile_WriteWith_CM_ComboBox.SelectedValue;
+            }
+            else if (ToFile_WriteWith_SP_RadioButton.Checked)
+            {
+                if (ToFile_WriteWith_SP_TextBox.Text == "\t")
+                    cmd = "S";
+                else
+                    cmd = "S" + ToFile_WriteWith_SP_TextBox.Text.Replace("\\", "\\\\").Replace("#", "\\x23");
+            }
+            else if (ToFile_WriteBytes_RadioButton.Checked)
+                cmd = "L" + ToFile_WriteBytes_NumericUpDown.Value;
+            else if (ToFile_WriteDirectly_RadioButton.Checked)
+                cmd = "L";
+            else if (ToFile_GoOnIf_RadioButton.Checked)
+                cmd = "C" + ToFile_GoOnIf_TextBox.Text;
+            else if (ToFile_JudgeMark_RadioButton.Checked)
+                cmd = "Z}" + ToFile_JudgeMark_ComboBox.SelectedValue;
+            ptc_setcellvalue(cmd);
+        }
+
+        /// <summary>
         /// Handles every change on the arithmetic/table panel. The table boxes fill in order: pair
         /// i+1 is enabled only while pairs 1..i each have text on at least one side.
         /// </summary>
