@@ -76,6 +76,8 @@ namespace DORDANOR.Tests
                 Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
                 if (modal == null) return;
                 seen.Add(modal);
+                // An answer may itself open dialogs and answer them; this timer waits meanwhile.
+                timer.Stop();
                 try
                 {
                     if (queue.Count == 0) throw new Exception("Unexpected dialog: " + Message(modal));
@@ -86,6 +88,7 @@ namespace DORDANOR.Tests
                     error = error ?? ex;
                     modal.DialogResult = DialogResult.Cancel;
                 }
+                timer.Start();
             };
             timer.Start();
             try { trigger(); }
@@ -145,6 +148,24 @@ namespace DORDANOR.Tests
             new DORDANORDataSetTableAdapters.FaceListTableAdapter().Fill(ds.FaceList);
             ds.Face.AddFaceRow(ds.FaceList.FindByScaleID(scaleID), key, page, plu);
             new DORDANORDataSetTableAdapters.FaceTableAdapter().Update(ds.Face);
+        }
+
+        public static void SetMapping(params string[] fields)
+        {
+            DORDANORDataSet ds = new DORDANORDataSet();
+            DORDANORDataSetTableAdapters.ExcelTableAdapter adapter = new DORDANORDataSetTableAdapters.ExcelTableAdapter();
+            adapter.Fill(ds.Excel);
+            foreach (System.Data.DataRow row in ds.Excel.ToList()) row.Delete();
+            adapter.Update(ds.Excel);
+            for (int i = 0; i < fields.Length; i++) ds.Excel.Rows.Add(i + 1, fields[i]);
+            adapter.Update(ds.Excel);
+        }
+
+        public static void SetDefault(string field, string value)
+        {
+            DORDANORDataSet ds = new DORDANORDataSet();
+            ds.ExcelDefault.Rows.Add(null, field, value);
+            new DORDANORDataSetTableAdapters.ExcelDefaultTableAdapter().Update(ds.ExcelDefault);
         }
 
         /// <summary>The program database as the program reads it.</summary>
