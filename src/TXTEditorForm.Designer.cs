@@ -352,6 +352,7 @@ namespace DORDANOR
             // 
             this.bindingNavigatorAddNewItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             resources.ApplyResources(this.bindingNavigatorAddNewItem, "bindingNavigatorAddNewItem");
+            this.bindingNavigatorAddNewItem.Click += new System.EventHandler(this.bindingNavigatorAddNewItem_Click);
             this.bindingNavigatorAddNewItem.Name = "bindingNavigatorAddNewItem";
             // 
             // bindingNavigatorCountItem

@@ -1145,8 +1145,21 @@ namespace DORDANOR
                 return;
             // The navigator's built-in delete is turned off in the designer, so this handler
             // removes the row and then rebuilds the result.
-            ptc_DataGridView.Rows.Remove(ptc_DataGridView.CurrentRow);
+            ptc_BindingSource.RemoveAt(ptc_DataGridView.CurrentRow.Index);
+            ptc_BindingSource.ResetBindings(false);
             ptc_setcellvalue();
+        }
+
+        /// <summary>
+        /// Runs after the navigator has added the row. Under Mono the grid keeps a row with no data
+        /// behind when a new row is committed later, so the row is committed at once and the grid
+        /// bound anew.
+        /// </summary>
+        private void bindingNavigatorAddNewItem_Click(object sender, EventArgs e)
+        {
+            foreach (System.Data.DataRowView row in ptc_BindingSource)
+                row.EndEdit();
+            ptc_BindingSource.ResetBindings(false);
         }
 
         /// <summary>

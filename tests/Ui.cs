@@ -40,7 +40,7 @@ namespace DORDANOR.Tests
                 null, args.Select(a => a == null ? typeof(object) : a.GetType()).ToArray(), null)
                 ?? target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             try { return m.Invoke(target, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); return null; }
         }
 
         public static T Get<T>(object target, string field)
@@ -93,7 +93,7 @@ namespace DORDANOR.Tests
             timer.Start();
             try { trigger(); }
             finally { timer.Dispose(); }
-            if (error != null) throw error;
+            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
             Assert.Empty(queue);
         }
 
