@@ -177,6 +177,8 @@ namespace DORDANOR
             this.excelDataGridView.Name = "excelDataGridView";
             this.excelDataGridView.RowTemplate.Height = 23;
             this.excelDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.excelDataGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.FieldColumn_CellFormatting);
+            this.excelDataGridView.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.FieldColumn_CellValueChanged);
             // 
             // idColumn
             // 
@@ -334,6 +336,8 @@ namespace DORDANOR
             this.excelDefaultDataGridView.Name = "excelDefaultDataGridView";
             this.excelDefaultDataGridView.RowTemplate.Height = 23;
             this.excelDefaultDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.excelDefaultDataGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.FieldColumn_CellFormatting);
+            this.excelDefaultDataGridView.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.FieldColumn_CellValueChanged);
             // 
             // dataGridViewTextBoxColumn1
             // 
@@ -1190,6 +1194,36 @@ namespace DORDANOR
                         Program.GetLang("pw_TM_xAManagementProgram") + Properties.Resources.Version, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
+        }
+
+        /// <summary>
+        /// Mono's DataGridViewComboBoxCell neither shows the DisplayMember of a field nor turns a
+        /// chosen display text back into its ValueMember (nor raises CellParsing), so the field
+        /// columns do both through PLU_Col.
+        /// </summary>
+        private void FieldColumn_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (!(((DataGridView)sender).Columns[e.ColumnIndex] is DataGridViewComboBoxColumn) || e.Value == null)
+                return;
+            UIDataSet.PLU_ColRow row = uiDataSet.PLU_Col.FindByField(e.Value.ToString());
+            if (row != null)
+            {
+                e.Value = row.Display;
+                e.FormattingApplied = true;
+            }
+        }
+
+        private void FieldColumn_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridView grid = (DataGridView)sender;
+            if (e.RowIndex < 0 || !(grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn))
+                return;
+            DataGridViewCell cell = grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            if (cell.Value == null || uiDataSet.PLU_Col.FindByField(cell.Value.ToString()) != null)
+                return;
+            DataRow[] rows = uiDataSet.PLU_Col.Select(String.Format("[Display] = '{0}'", cell.Value.ToString().Replace("'", "''")));
+            if (rows.Length > 0)
+                cell.Value = rows[0]["Field"];
         }
 
         private void clearToolStripButton_Click(object sender, EventArgs e)

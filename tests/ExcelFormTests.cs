@@ -37,7 +37,13 @@ namespace DORDANOR.Tests
             Ui.NewProgram();
             OnExcelForm(excel =>
             {
-                Ui.Click(excel, "clearToolStripButton_Click");
+                DataGridView grid = Ui.Get<DataGridView>(excel, "excelDataGridView");
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                grid.BeginEdit(false);
+                ComboBox choice = (ComboBox)grid.EditingControl;
+                choice.SelectedIndex = choice.FindStringExact("Unit price");
+                grid.EndEdit();
+                Assert.Equal("Unit price", grid.Rows[0].Cells[1].FormattedValue);
                 BindingSource defaults = Ui.Get<BindingSource>(excel, "excelDefaultBindingSource");
                 System.Data.DataRowView row = (System.Data.DataRowView)defaults.AddNew();
                 row["Field"] = "Tare";
@@ -46,14 +52,15 @@ namespace DORDANOR.Tests
             });
 
             DORDANORDataSet db = Ui.Db();
-            Assert.Empty(db.Excel);
+            Assert.Equal("UnitPrice", db.Excel.First().Field);
             Assert.Equal("Tare", db.ExcelDefault.Single().Field);
             OnExcelForm(excel =>
             {
-                Assert.Equal(0, Ui.Get<BindingSource>(excel, "excelBindingSource").Count);
                 Assert.Equal(1, Ui.Get<BindingSource>(excel, "excelDefaultBindingSource").Count);
+                Ui.Click(excel, "clearToolStripButton_Click");
                 Ui.Click(excel, "toolStripButton7_Click");
             });
+            Assert.Empty(Ui.Db().Excel);
             Assert.Empty(Ui.Db().ExcelDefault);
         }
 
