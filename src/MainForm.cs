@@ -60,7 +60,7 @@ namespace DORDANOR
             // 
             // MainForm
             // 
-            this.ClientSize = new System.Drawing.Size(1100, 620);
+            this.ClientSize = new System.Drawing.Size(1180, 640);
             this.Controls.Add(this.menuStrip);
             this.IsMdiContainer = true;
             this.MainMenuStrip = this.menuStrip;
