@@ -65,10 +65,11 @@ namespace DORDANOR.Tests
         /// Runs trigger and answers the modal dialogs it opens, in order; each answer sets the dialog's
         /// DialogResult. A dialog with no answer left fails the test.
         /// </summary>
+        static readonly HashSet<Form> seen = new HashSet<Form>();
+
         public static void Answer(Action trigger, params Action<Form>[] answers)
         {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
-            HashSet<Form> seen = new HashSet<Form>();
             Exception error = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
