@@ -82,8 +82,6 @@ namespace DORDANOR {
                 this.PrimaryKey = new DataColumn[] { this.columnPLUID };
             }
 
-            public int Count { get { return this.Rows.Count; } }
-            public DataColumn PLUIDColumn { get { return this.columnPLUID; } }
             public DataColumn UnitIDColumn { get { return this.columnUnitID; } }
 
             public PLURow NewPLURow() { return ((PLURow)(this.NewRow())); }
@@ -227,18 +225,15 @@ namespace DORDANOR {
 
         [global::System.Serializable()]
         public partial class ExcelDataTable : global::System.Data.TypedTableBase<ExcelRow> {
-            private DataColumn columnField;
-
             public ExcelDataTable() {
                 this.TableName = "Excel";
                 DataColumn columnID = AddColumn(this, "ID", typeof(int), DBNull.Value);
                 columnID.AutoIncrement = true;
                 columnID.AutoIncrementSeed = 1;
-                this.columnField = AddColumn(this, "Field", typeof(string), "");
+                AddColumn(this, "Field", typeof(string), "");
                 this.PrimaryKey = new DataColumn[] { columnID };
             }
 
-            public DataColumn FieldColumn { get { return this.columnField; } }
             protected override DataTable CreateInstance() { return new ExcelDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ExcelRow(builder); }
             protected override Type GetRowType() { return typeof(ExcelRow); }
@@ -246,21 +241,16 @@ namespace DORDANOR {
 
         [global::System.Serializable()]
         public partial class ExcelDefaultDataTable : global::System.Data.TypedTableBase<ExcelDefaultRow> {
-            private DataColumn columnField;
-            private DataColumn columnDefault;
-
             public ExcelDefaultDataTable() {
                 this.TableName = "ExcelDefault";
                 DataColumn columnID = AddColumn(this, "ID", typeof(int), DBNull.Value);
                 columnID.AutoIncrement = true;
                 columnID.AutoIncrementSeed = 1;
-                this.columnField = AddColumn(this, "Field", typeof(string), "");
-                this.columnDefault = AddColumn(this, "Default", typeof(string), "");
+                AddColumn(this, "Field", typeof(string), "");
+                AddColumn(this, "Default", typeof(string), "");
                 this.PrimaryKey = new DataColumn[] { columnID };
             }
 
-            public DataColumn FieldColumn { get { return this.columnField; } }
-            public DataColumn DefaultColumn { get { return this.columnDefault; } }
             protected override DataTable CreateInstance() { return new ExcelDefaultDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ExcelDefaultRow(builder); }
             protected override Type GetRowType() { return typeof(ExcelDefaultRow); }

@@ -111,23 +111,24 @@ namespace DORDANOR
 
         private void readFormatMenuItem_Click(object sender, EventArgs e)
         {
-            using (TXTEditorForm f = new TXTEditorForm(Settings.Default.PLUReadFormat, "DNL"))
-            {
-                if (f.ShowDialog(this) == DialogResult.OK)
-                {
-                    Settings.Default.PLUReadFormat = f.SG_String;
-                    Settings.Default.Save();
-                }
-            }
+            EditFormat(Settings.Default.PLUReadFormat, "DNL", format => Settings.Default.PLUReadFormat = format);
         }
 
         private void writeFormatMenuItem_Click(object sender, EventArgs e)
         {
-            using (TXTEditorForm f = new TXTEditorForm(Settings.Default.PLUWriteFormat, "UPL"))
+            EditFormat(Settings.Default.PLUWriteFormat, "UPL", format => Settings.Default.PLUWriteFormat = format);
+        }
+
+        /// <summary>
+        /// Edits a PLU text format in the given direction; on Save the new one is kept, on Cancel nothing changes.
+        /// </summary>
+        private void EditFormat(string format, string direction, Action<string> keep)
+        {
+            using (TXTEditorForm f = new TXTEditorForm(format, direction))
             {
                 if (f.ShowDialog(this) == DialogResult.OK)
                 {
-                    Settings.Default.PLUWriteFormat = f.SG_String;
+                    keep(f.SG_String);
                     Settings.Default.Save();
                 }
             }

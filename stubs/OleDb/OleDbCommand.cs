@@ -96,7 +96,6 @@ namespace System.Data.OleDb
         public int FieldCount { get { return inner.FieldCount; } }
         public object this[int i] { get { return inner[i]; } }
         public object this[string name] { get { return inner[name]; } }
-        public string GetName(int i) { return inner.GetName(i); }
         public bool Read() { return inner.Read(); }
         public void Close() { inner.Close(); }
         public void Dispose() { inner.Dispose(); }
