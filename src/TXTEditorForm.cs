@@ -152,6 +152,9 @@ namespace DORDANOR
                     uiDataSet.FileTask_Content.AddFileTask_ContentRow(row);
                 }
             }
+            // Mono's bound combo boxes show the first of these rows but leave SelectedIndex at -1,
+            // so SelectedValue stays empty until the list is used; they select what they show.
+            FromFile_SaveTo_ComboBox.SelectedIndex = ToFile_LoadFrom_ComboBox.SelectedIndex = 0;
 
             // The configured encoding is added when missing, so Text can show it even if the
             // designer list lacks it.
@@ -646,8 +649,10 @@ namespace DORDANOR
                             }
                             else
                             {
+                                // The boxes show the text as typed, decoded as in Segment_GetName; the change
+                                // handlers escape it again.
                                 ToFile_WriteWith_SP_RadioButton.Checked = true;
-                                ToFile_WriteWith_SP_TextBox.Text = rest1;
+                                ToFile_WriteWith_SP_TextBox.Text = rest1.Replace("\\x23", "#").Replace("\\\\", "\\");
                             }
                         }
                         else if (head1.ToLower() == "l")
@@ -695,13 +700,13 @@ namespace DORDANOR
                         else
                         {
                             FromFile_ReadTo_SP_RadioButton.Checked = true;
-                            FromFile_ReadTo_SP_TextBox.Text = rest1;
+                            FromFile_ReadTo_SP_TextBox.Text = rest1.Replace("\\x23", "#").Replace("\\\\", "\\");
                         }
                     }
                     else if (head1 == "s")
                     {
                         FromFile_DropCHAR_RadioButton.Checked = true;
-                        FromFile_DropCHAR_TextBox.Text = rest1;
+                        FromFile_DropCHAR_TextBox.Text = rest1.Replace("\\x23", "#").Replace("\\\\", "\\");
                     }
                     else if (head1.ToLower() == "l")
                     {
@@ -1147,6 +1152,20 @@ namespace DORDANOR
             // removes the row and then rebuilds the result.
             ptc_BindingSource.RemoveAt(ptc_DataGridView.CurrentRow.Index);
             ptc_BindingSource.ResetBindings(false);
+            // Under Mono the current cell lands on the ID column after the rebind, which
+            // CurrentCellChanged ignores, so the editor is pointed here at the step that is now
+            // current, in the same column, or at none.
+            if (ptc_row >= 0 && ptc_DataGridView.CurrentRow == null)
+            {
+                ptc_row = -1;
+                FromToFile_CM_Panel.Visible = FromFile_R_Panel.Visible = FromFile_W_Panel.Visible = ToFile_R_Panel.Visible = ToFile_W_Panel.Visible = false;
+            }
+            else if (ptc_row >= 0)
+            {
+                ptc_DataGridView.CurrentCell = ptc_DataGridView.CurrentRow.Cells[ptc_column];
+                ptc_row = ptc_DataGridView.CurrentRow.Index;
+                ptc_getcellvalue();
+            }
             ptc_setcellvalue();
         }
 

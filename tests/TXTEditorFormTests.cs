@@ -180,5 +180,71 @@ namespace DORDANOR.Tests
 
             Assert.Equal("FILE_PLU", Settings.Default.PLUWriteFormat);
         }
+
+        [Fact]
+        public void AfterADeleteTheEditorEditsTheStepNowCurrentOrNone()
+        {
+            Ui.NewProgram();
+            Settings.Default.PLUWriteFormat = "FILE_PLU#C1#C2#C3";
+
+            Edit("writeFormatMenuItem_Click", editor =>
+            {
+                TextBox goOnIf = C<TextBox>(editor, "ToFile_GoOnIf_TextBox");
+                Cell(editor, 1, 6);
+                Ui.Click(editor, "bindingNavigatorDeleteItem_Click");
+                Assert.Equal("3", goOnIf.Text);
+                goOnIf.Text = "9";
+                Assert.Equal("FILE_PLU#C1#C9", editor.SG_String);
+                Ui.Click(editor, "bindingNavigatorDeleteItem_Click");
+                Ui.Click(editor, "bindingNavigatorDeleteItem_Click");
+                Assert.False(C<Panel>(editor, "ToFile_W_Panel").Visible);
+                goOnIf.Text = "7";
+                Assert.Equal("FILE_PLU", editor.SG_String);
+            }, save: false);
+        }
+
+        [Fact]
+        public void SaveToAndLoadFromTakeTheFieldTheListShows()
+        {
+            Ui.NewProgram();
+
+            Edit("readFormatMenuItem_Click", editor =>
+            {
+                AddRow(editor);
+                Cell(editor, 0, 6);
+                C<RadioButton>(editor, "FromFile_SaveTo_RadioButton").Checked = true;
+            });
+            Edit("writeFormatMenuItem_Click", editor =>
+            {
+                AddRow(editor);
+                Cell(editor, 0, 2);
+                C<RadioButton>(editor, "ToFile_LoadFrom_RadioButton").Checked = true;
+            });
+
+            Assert.Equal("FILE_PLU#@PLUID", Settings.Default.PLUReadFormat);
+            Assert.Equal("FILE_PLU#@PLUID", Settings.Default.PLUWriteFormat);
+        }
+
+        [Fact]
+        public void EscapedCharactersAreShownAsTypedAndKeptWhenUntouched()
+        {
+            Ui.NewProgram();
+            Settings.Default.PLUReadFormat = "FILE_PLU#S\\x23#s\\x23";
+            Settings.Default.PLUWriteFormat = "FILE_PLU#S\\x23";
+            Action<TXTEditorForm, int, int, string> retype = (editor, row, column, box) =>
+            {
+                Cell(editor, row, column);
+                TextBox text = C<TextBox>(editor, box);
+                Assert.Equal("#", text.Text);
+                text.Text = "#a";
+                text.Text = "#";
+            };
+
+            Edit("readFormatMenuItem_Click", editor => { retype(editor, 0, 2, "FromFile_ReadTo_SP_TextBox"); retype(editor, 1, 2, "FromFile_DropCHAR_TextBox"); });
+            Edit("writeFormatMenuItem_Click", editor => retype(editor, 0, 6, "ToFile_WriteWith_SP_TextBox"));
+
+            Assert.Equal("FILE_PLU#S\\x23#s\\x23", Settings.Default.PLUReadFormat);
+            Assert.Equal("FILE_PLU#S\\x23", Settings.Default.PLUWriteFormat);
+        }
     }
 }
