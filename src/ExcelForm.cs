@@ -1161,6 +1161,9 @@ namespace DORDANOR
         {
             // Validate commits a cell still being edited, so the last grid change is saved.
             this.Validate();
+            // Mono does not implement ContainerControl.Validate, so the grids commit their cells.
+            excelDataGridView.EndEdit();
+            excelDefaultDataGridView.EndEdit();
 
             try
             {

@@ -47,13 +47,17 @@ namespace DORDANOR.Tests
                 BindingSource defaults = Ui.Get<BindingSource>(excel, "excelDefaultBindingSource");
                 System.Data.DataRowView row = (System.Data.DataRowView)defaults.AddNew();
                 row["Field"] = "Tare";
-                row["Default"] = "0.2";
                 defaults.EndEdit();
+                // The value is still being typed when the screen closes.
+                DataGridView values = Ui.Get<DataGridView>(excel, "excelDefaultDataGridView");
+                values.CurrentCell = values.Rows[0].Cells[2];
+                values.BeginEdit(false);
+                values.EditingControl.Text = "0.2";
             });
 
             DORDANORDataSet db = Ui.Db();
             Assert.Equal("UnitPrice", db.Excel.First().Field);
-            Assert.Equal("Tare", db.ExcelDefault.Single().Field);
+            Assert.Equal(new[] { "Tare", "0.2" }, new[] { db.ExcelDefault.Single().Field, db.ExcelDefault.Single().Default });
             OnExcelForm(excel =>
             {
                 Assert.Equal(1, Ui.Get<BindingSource>(excel, "excelDefaultBindingSource").Count);
