@@ -115,6 +115,11 @@ namespace DORDANOR
             p3CheckBox.Text = Program.GetLang("pw_ClearAll");
             okButton.Text = Program.GetLang("pw_OK");
             cancelButton.Text = Program.GetLang("pw_Cancel");
+            // Mono's NumericUpDown takes the next text change for its own after it shows its value,
+            // also when the text stayed as it was (From, never set, shows 0 each time), so the first
+            // number typed there never reached Value. Showing another value once clears that.
+            p1NumericUpDown.Value = 1;
+            p1NumericUpDown.Value = 0;
         }
     }
 }

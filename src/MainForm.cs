@@ -67,6 +67,7 @@ namespace DORDANOR
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.MainForm_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();
             this.ResumeLayout(false);
@@ -86,6 +87,14 @@ namespace DORDANOR
             excelMenuItem.Text = Program.GetLang("pw_ExcelCSVImport_Export");
             readFormatMenuItem.Text = Program.GetLang("pw_PLUTextReadFormat");
             writeFormatMenuItem.Text = Program.GetLang("pw_PLUTextWriteFormat");
+        }
+
+        /// <summary>
+        /// Settings that the screens set, such as the shortcut-key font, are saved when the program closes.
+        /// </summary>
+        private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Settings.Default.Save();
         }
 
         private void faceMenuItem_Click(object sender, EventArgs e)

@@ -194,8 +194,9 @@ namespace DORDANOR.Tests
             return f =>
             {
                 Ui.Get<RadioButton>(f, radio).Checked = true;
-                Ui.Get<NumericUpDown>(f, "p1NumericUpDown").Value = p1;
-                Ui.Get<NumericUpDown>(f, "p2NumericUpDown").Value = p2;
+                // Typed, as a user does: into the text box of each number box.
+                Ui.Get<NumericUpDown>(f, "p1NumericUpDown").Controls.OfType<TextBox>().Single().Text = p1.ToString();
+                Ui.Get<NumericUpDown>(f, "p2NumericUpDown").Controls.OfType<TextBox>().Single().Text = p2.ToString();
                 f.DialogResult = DialogResult.OK;
             };
         }
@@ -218,6 +219,31 @@ namespace DORDANOR.Tests
             // Department 1 holds class 1 only; class 9 is in no table, so its PLU is left out.
             Ui.Answer(() => Ui.Click(face, "autoButton_Click"), Filter("deptRadioButton", 1, 0));
             Assert.Equal(new[] { 1001, 1002 }, keys());
+        }
+
+        [Fact]
+        public void TheChosenFontIsKeptAtTheNextStart()
+        {
+            Ui.NewProgram();
+            FaceForm face = OpenFace();
+
+            Ui.Answer(() => Ui.Click(face, "fontButton_Click"), f =>
+            {
+                foreach (string choice in new[] { "Bold", "11" })
+                {
+                    ListBox list = f.Controls.OfType<ListBox>().Single(l => l.Items.Cast<object>().Any(o => o.ToString() == choice));
+                    list.SelectedIndex = list.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(choice);
+                }
+                f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            });
+            Program.mf.Close();
+
+            Settings.Default.Reload();
+            Program.mf = new MainForm();
+            Program.mf.Show();
+            Font font = Ui.Get<Font>(OpenFace(), "_font");
+            Assert.Equal(11f, font.Size);
+            Assert.True(font.Bold);
         }
 
         [Fact]
