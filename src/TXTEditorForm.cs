@@ -1155,16 +1155,16 @@ namespace DORDANOR
             // Under Mono the current cell lands on the ID column after the rebind, which
             // CurrentCellChanged ignores, so the editor is pointed here at the step that is now
             // current, in the same column, or at none.
-            if (ptc_row >= 0 && ptc_DataGridView.CurrentRow == null)
-            {
-                ptc_row = -1;
-                FromToFile_CM_Panel.Visible = FromFile_R_Panel.Visible = FromFile_W_Panel.Visible = ToFile_R_Panel.Visible = ToFile_W_Panel.Visible = false;
-            }
-            else if (ptc_row >= 0)
+            if (ptc_row >= 0 && ptc_DataGridView.CurrentRow != null)
             {
                 ptc_DataGridView.CurrentCell = ptc_DataGridView.CurrentRow.Cells[ptc_column];
                 ptc_row = ptc_DataGridView.CurrentRow.Index;
                 ptc_getcellvalue();
+            }
+            else
+            {
+                ptc_row = -1;
+                FromToFile_CM_Panel.Visible = FromFile_R_Panel.Visible = FromFile_W_Panel.Visible = ToFile_R_Panel.Visible = ToFile_W_Panel.Visible = false;
             }
             ptc_setcellvalue();
         }
