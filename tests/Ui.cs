@@ -29,6 +29,10 @@ namespace DORDANOR.Tests
             Dir = Path.Combine(Path.GetTempPath(), "dordanor-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Dir);
             AppDomain.CurrentDomain.SetData("DataDirectory", Dir);
+            // Mono's file dialogs open in the folder kept in ~/.mono/mwf_config, else ~/Desktop, and refuse
+            // a typed path while that folder is missing: they open in the test's folder instead.
+            Type.GetType("System.Windows.Forms.MWFConfig, System.Windows.Forms")?.GetMethod("SetValue")
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", Dir });
             Settings.Default.Reset();
             Program.mf = new MainForm();
             Program.mf.Show();
