@@ -340,6 +340,16 @@ namespace DORDANOR
         }
 
         /// <summary>
+        /// Undoes the escaping from FromFile_R_Changed. "\x23" stands for '#', which would otherwise
+        /// split the line. The "\x23" replace runs first so that an escaped backslash followed by
+        /// "x23" decodes as intended.
+        /// </summary>
+        private static string Unescape(string text)
+        {
+            return text.Replace("\\x23", "#").Replace("\\\\", "\\");
+        }
+
+        /// <summary>
         /// Turns one command token into its localized caption. GetData is true only for column 1,
         /// where an empty command means "keep data" rather than falling through to the raw text.
         /// Unknown tokens, and any exception, return the token unchanged.
@@ -377,10 +387,7 @@ namespace DORDANOR
                     {
                         if (rest1 == "")
                             return string.Format(Program.GetLang("pw_WriteWith_e0"), "TAB");
-                        // Undo the escaping from FromFile_R_Changed. "\x23" stands for '#', which
-                        // would otherwise split the line. The "\x23" replace runs first so that an
-                        // escaped backslash followed by "x23" decodes as intended.
-                        return string.Format(Program.GetLang("pw_WriteWith_e0"), rest1.Replace("\\x23", "#").Replace("\\\\", "\\"));
+                        return string.Format(Program.GetLang("pw_WriteWith_e0"), Unescape(rest1));
                     }
                     if (head1.ToLower() == "l")
                     {
@@ -432,13 +439,13 @@ namespace DORDANOR
                     {
                         if (rest1 == "")
                             return string.Format(Program.GetLang("pw_ReadUntil_e0"), "TAB");
-                        return string.Format(Program.GetLang("pw_ReadUntil_e0"), rest1.Replace("\\x23", "#").Replace("\\\\", "\\"));
+                        return string.Format(Program.GetLang("pw_ReadUntil_e0"), Unescape(rest1));
                     }
                     if (head1 == "s")
                     {
                         if (rest1 == "")
                             return string.Format(Program.GetLang("pw_DropUntilNOTCHAR_0"), "TAB");
-                        return string.Format(Program.GetLang("pw_DropUntilNOTCHAR_0"), rest1.Replace("\\x23", "#").Replace("\\\\", "\\"));
+                        return string.Format(Program.GetLang("pw_DropUntilNOTCHAR_0"), Unescape(rest1));
                     }
                     if (head1.ToLower() == "l")
                         return string.Format(Program.GetLang("pw_Read_0_bytes"), rest1);
@@ -649,10 +656,10 @@ namespace DORDANOR
                             }
                             else
                             {
-                                // The boxes show the text as typed, decoded as in Segment_GetName; the change
+                                // The boxes show the text as typed, decoded by Unescape; the change
                                 // handlers escape it again.
                                 ToFile_WriteWith_SP_RadioButton.Checked = true;
-                                ToFile_WriteWith_SP_TextBox.Text = rest1.Replace("\\x23", "#").Replace("\\\\", "\\");
+                                ToFile_WriteWith_SP_TextBox.Text = Unescape(rest1);
                             }
                         }
                         else if (head1.ToLower() == "l")
@@ -700,13 +707,13 @@ namespace DORDANOR
                         else
                         {
                             FromFile_ReadTo_SP_RadioButton.Checked = true;
-                            FromFile_ReadTo_SP_TextBox.Text = rest1.Replace("\\x23", "#").Replace("\\\\", "\\");
+                            FromFile_ReadTo_SP_TextBox.Text = Unescape(rest1);
                         }
                     }
                     else if (head1 == "s")
                     {
                         FromFile_DropCHAR_RadioButton.Checked = true;
-                        FromFile_DropCHAR_TextBox.Text = rest1.Replace("\\x23", "#").Replace("\\\\", "\\");
+                        FromFile_DropCHAR_TextBox.Text = Unescape(rest1);
                     }
                     else if (head1.ToLower() == "l")
                     {
