@@ -723,6 +723,9 @@ namespace DORDANOR
             }
             catch (Exception)
             {
+                // A value that fails to parse, such as a unit code that is not a number, rejects the
+                // row, as it does in SetField.
+                return false;
             }
 
             return true;
@@ -997,13 +1000,6 @@ namespace DORDANOR
         {
             try
             {
-                // The file is removed first so that SELECT INTO creates a new table; the user
-                // already confirmed overwriting.
-                if (System.IO.File.Exists(filename))
-                {
-                    System.IO.File.Delete(filename);
-                }
-
                 string strCom = String.Empty;
                 string field = String.Empty;
                 string display = String.Empty;
@@ -1051,6 +1047,13 @@ namespace DORDANOR
                     }
                 }
 
+
+                // Once the query is built, the file is removed so that SELECT INTO creates a new
+                // table; the user already confirmed overwriting.
+                if (System.IO.File.Exists(filename))
+                {
+                    System.IO.File.Delete(filename);
+                }
 
                 Cursor.Current = Cursors.WaitCursor;
 

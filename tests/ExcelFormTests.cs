@@ -136,7 +136,8 @@ namespace DORDANOR.Tests
             Ui.SetMapping("PLUID", "Name", "UnitID");
             Ui.SetDefault("UnitID", "100|0|200|1|3");
             string xls = Path.Combine(Ui.Dir, "plu.xls"), xlsx = Path.Combine(Ui.Dir, "plu.xlsx");
-            Write(new HSSFWorkbook(), xls, new object[] { 1001, "Apple", "200" }, new object[] { 1002, "Pear", "7" });
+            Write(new HSSFWorkbook(), xls, new object[] { 1001, "Apple", "200" }, new object[] { 1002, "Pear", "7" },
+                new object[] { 1004, "Fig", "kg" });
             Write(new XSSFWorkbook(), xlsx, new object[] { 1003, "Plum", "100" });
 
             OnExcelForm(excel => { Import(excel, xls); });
