@@ -341,12 +341,12 @@ namespace DORDANOR
 
         /// <summary>
         /// Undoes the escaping from FromFile_R_Changed. "\x23" stands for '#', which would otherwise
-        /// split the line. The "\x23" replace runs first so that an escaped backslash followed by
-        /// "x23" decodes as intended.
+        /// split the line. Both escapes are decoded in one pass from the left, so an escaped
+        /// backslash followed by "x23" stays a backslash and "x23".
         /// </summary>
         private static string Unescape(string text)
         {
-            return text.Replace("\\x23", "#").Replace("\\\\", "\\");
+            return System.Text.RegularExpressions.Regex.Replace(text, @"\\x23|\\\\", m => m.Value == "\\x23" ? "#" : "\\");
         }
 
         /// <summary>

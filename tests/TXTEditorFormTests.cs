@@ -229,21 +229,27 @@ namespace DORDANOR.Tests
         public void EscapedCharactersAreShownAsTypedAndKeptWhenUntouched()
         {
             Ui.NewProgram();
-            Settings.Default.PLUReadFormat = "FILE_PLU#S\\x23#s\\x23";
+            // The third step reads until the typed text \x23, stored with its backslash escaped.
+            Settings.Default.PLUReadFormat = "FILE_PLU#S\\x23#s\\x23#S\\\\x23";
             Settings.Default.PLUWriteFormat = "FILE_PLU#S\\x23";
-            Action<TXTEditorForm, int, int, string> retype = (editor, row, column, box) =>
+            Action<TXTEditorForm, int, int, string, string> retype = (editor, row, column, box, typed) =>
             {
                 Cell(editor, row, column);
                 TextBox text = C<TextBox>(editor, box);
-                Assert.Equal("#", text.Text);
-                text.Text = "#a";
-                text.Text = "#";
+                Assert.Equal(typed, text.Text);
+                text.Text = typed + "a";
+                text.Text = typed;
             };
 
-            Edit("readFormatMenuItem_Click", editor => { retype(editor, 0, 2, "FromFile_ReadTo_SP_TextBox"); retype(editor, 1, 2, "FromFile_DropCHAR_TextBox"); });
-            Edit("writeFormatMenuItem_Click", editor => retype(editor, 0, 6, "ToFile_WriteWith_SP_TextBox"));
+            Edit("readFormatMenuItem_Click", editor =>
+            {
+                retype(editor, 0, 2, "FromFile_ReadTo_SP_TextBox", "#");
+                retype(editor, 1, 2, "FromFile_DropCHAR_TextBox", "#");
+                retype(editor, 2, 2, "FromFile_ReadTo_SP_TextBox", "\\x23");
+            });
+            Edit("writeFormatMenuItem_Click", editor => retype(editor, 0, 6, "ToFile_WriteWith_SP_TextBox", "#"));
 
-            Assert.Equal("FILE_PLU#S\\x23#s\\x23", Settings.Default.PLUReadFormat);
+            Assert.Equal("FILE_PLU#S\\x23#s\\x23#S\\\\x23", Settings.Default.PLUReadFormat);
             Assert.Equal("FILE_PLU#S\\x23", Settings.Default.PLUWriteFormat);
         }
     }
