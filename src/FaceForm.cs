@@ -99,6 +99,8 @@ namespace DORDANOR
                             }
                     }
                 }
+                SF.Dispose();
+                SF1.Dispose();
             }
 
             return buffbitmap;
@@ -406,6 +408,7 @@ namespace DORDANOR
                 // A quality value of 100 gives the highest JPEG quality, to keep small key text
                 // readable.
                 SaveJPGWithCompressionSetting(btemp, dlg.FileName, 100);
+                btemp.Dispose();
             }
         }
 
@@ -865,6 +868,7 @@ namespace DORDANOR
             if (x < 0) x = 0;
             if (y < 0) y = 0;
             e.Graphics.DrawImage(b, new Point(x, y));
+            b.Dispose();
         }
 
         private void Print_Button_Click(object sender, EventArgs e)
