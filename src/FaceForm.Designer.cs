@@ -94,15 +94,15 @@ namespace DORDANOR
             resources.ApplyResources(this.myPanel, "myPanel");
             this.myPanel.Name = "myPanel";
             this.myPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.myPanel_Paint);
-            this.myPanel.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pictureBox_MouseClick);
-            this.myPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox_MouseMove);
+            this.myPanel.MouseClick += new System.Windows.Forms.MouseEventHandler(this.myPanel_MouseClick);
+            this.myPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.myPanel_MouseMove);
             // 
             // Picture_Button
             // 
             resources.ApplyResources(this.Picture_Button, "Picture_Button");
             this.Picture_Button.Name = "Picture_Button";
             this.Picture_Button.UseVisualStyleBackColor = true;
-            this.Picture_Button.Click += new System.EventHandler(this.saveButton_Click);
+            this.Picture_Button.Click += new System.EventHandler(this.Picture_Button_Click);
             // 
             // delButton
             // 

@@ -397,7 +397,7 @@ namespace DORDANOR
             image.Save(szFileName, ici, eps);
         }
 
-        private void saveButton_Click(object sender, EventArgs e)
+        private void Picture_Button_Click(object sender, EventArgs e)
         {
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.Filter = Program.GetLang("pw_JPEGFile___jpg____jpg_AllFile_________");
@@ -506,7 +506,7 @@ namespace DORDANOR
         }
 
         //--------------------------------------------------------------------
-        private void pictureBox_MouseClick(object sender, MouseEventArgs e)
+        private void myPanel_MouseClick(object sender, MouseEventArgs e)
         {
             // Mouse coordinates are in screen DPI and the section rectangles are in bitmap pixels,
             // so the point is scaled back. With a 96 DPI screen and a 200 DPI bitmap, x=48 becomes
@@ -547,7 +547,7 @@ namespace DORDANOR
             }
         }
 
-        private void pictureBox_MouseMove(object sender, MouseEventArgs e)
+        private void myPanel_MouseMove(object sender, MouseEventArgs e)
         {
             Point pos = new Point((int)(e.X * _dpiBx / _dpiGx), (int)(e.Y * _dpiBy / _dpiGy));
             Rectangle rect;

@@ -20,7 +20,7 @@ namespace DORDANOR.Tests
 
         static void ClickKey(FaceForm face, int x, int y, params Action<Form>[] answers)
         {
-            Ui.Answer(() => Ui.Call(face, "pictureBox_MouseClick", Ui.Get<MyPanel>(face, "myPanel"), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0)), answers);
+            Ui.Answer(() => Ui.Call(face, "myPanel_MouseClick", Ui.Get<MyPanel>(face, "myPanel"), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0)), answers);
         }
 
         static Action<Form> Select(string filter, string item)
@@ -268,7 +268,7 @@ namespace DORDANOR.Tests
             FaceForm face = OpenFace();
             string path = System.IO.Path.Combine(Ui.Dir, "face.jpg");
 
-            Ui.Answer(() => Ui.Click(face, "saveButton_Click"), Ui.File(path));
+            Ui.Answer(() => Ui.Click(face, "Picture_Button_Click"), Ui.File(path));
 
             byte[] jpeg = System.IO.File.ReadAllBytes(path);
             Assert.Equal(new byte[] { 0xFF, 0xD8 }, jpeg.Take(2));
