@@ -738,7 +738,7 @@ namespace DORDANOR
 
         private void addButton_Click(object sender, EventArgs e)
         {
-            string layoutname = string.Empty;
+            string scaleID = string.Empty;
             using (InputForm addform = new InputForm())
             {
                 if (addform.ShowDialog(this) == DialogResult.OK)
@@ -747,18 +747,18 @@ namespace DORDANOR
                     {
                         return;
                     }
-                    layoutname = addform.inputTextBox.Text;
+                    scaleID = addform.inputTextBox.Text;
                 }
                 else
                 {
                     return;
                 }
             }
-            if (MessageBox.Show(this, string.Format(Program.GetLang("pw_Add_0__"), layoutname), Program.GetLang("pw_TM_xAManagementProgram") + Resources.Version, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(this, string.Format(Program.GetLang("pw_Add_0__"), scaleID), Program.GetLang("pw_TM_xAManagementProgram") + Resources.Version, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 try
                 {
-                    Program.Public_Cal_NewSCP(ref dordaNorDataSet, layoutname);
+                    Program.Public_Cal_NewSCP(ref dordaNorDataSet, scaleID);
                     SaveData();
                 }
                 catch (Exception err)
@@ -770,7 +770,7 @@ namespace DORDANOR
                 }
                 // The new entry is selected and its selection handler is called directly. That
                 // saves the scale ID to settings and redraws for the new entry.
-                faceListComboBox.SelectedValue = layoutname;
+                faceListComboBox.SelectedValue = scaleID;
                 SaveData();
                 DataSet_Changed = true;
                 faceListComboBox_SelectedIndexChanged(null, null);
@@ -782,13 +782,13 @@ namespace DORDANOR
         {
             if (faceListComboBox.SelectedIndex == -1) return;
 
-            string layoutname = (string)faceListComboBox.SelectedValue;
+            string scaleID = (string)faceListComboBox.SelectedValue;
 
             // The last remaining scale entry can never be deleted. The button is also disabled in
             // that state.
             if (dordaNorDataSet.FaceList.Count > 1)
             {
-                if (MessageBox.Show(this, string.Format(Program.GetLang("pw_Delete_0__"), layoutname), Program.GetLang("pw_TM_xAManagementProgram") + Resources.Version, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(this, string.Format(Program.GetLang("pw_Delete_0__"), scaleID), Program.GetLang("pw_TM_xAManagementProgram") + Resources.Version, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     try
                     {
