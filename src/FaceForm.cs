@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
@@ -692,7 +691,7 @@ namespace DORDANOR
                     // only if its class belongs to department P1.
                     case 1: if (!(t.PLUID <= rowAutoP2 && t.PLUID >= rowAutoP1)) continue; break;
                     case 2: if (!(t.Remark <= rowAutoP2 && t.Remark >= rowAutoP1)) continue; break;
-                    case 3: if (t.ClassID == rowAutoP1) { } else continue; break;
+                    case 3: if (t.ClassID != rowAutoP1) continue; break;
                     case 4:
                         {
                             // A PLU whose class is missing from the Class table is skipped, not
@@ -706,7 +705,7 @@ namespace DORDANOR
 
                 DORDANORDataSet.FaceRow fr = dordaNorDataSet.Face.FindByScaleIDKeyIDPageID((String)faceListComboBox.SelectedValue, AutoIdenID[j], AutoPageID[j]);
                 if (fr != null)
-                    fr.PLUID = (Int32)t.PLUID;
+                    fr.PLUID = t.PLUID;
                 else
                 {
                     DORDANORDataSet.FaceListRow r = dordaNorDataSet.FaceList.FindByScaleID((String)faceListComboBox.SelectedValue);

@@ -392,7 +392,7 @@ namespace DORDANOR
                     if (head1.ToLower() == "l")
                     {
                         if (rest1 == "")
-                            return string.Format(Program.GetLang("pw_WriteDirectly"), new object[0]);
+                            return Program.GetLang("pw_WriteDirectly");
                         return string.Format(Program.GetLang("pw_Write_0_bytes"), rest1);
                     }
                     if (head1 == "C")
