@@ -51,11 +51,11 @@ namespace DORDANOR
         private System.Windows.Forms.ToolStripButton toolStripButton5;
         private System.Windows.Forms.ToolStripButton toolStripButton6;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
-        private System.Windows.Forms.ToolStripButton toolStripButton7;
+        private System.Windows.Forms.ToolStripButton clearDefaultToolStripButton;
         private System.Windows.Forms.BindingSource plu_ColbindingSource1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
-        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewTextBoxColumn2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn defaultIdColumn;
+        private System.Windows.Forms.DataGridViewComboBoxColumn defaultFieldColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn defaultValueColumn;
 
         /// <summary>
         /// 例如：100|0|200|1|300|2|400|3
@@ -98,10 +98,10 @@ namespace DORDANOR
             this.bindingNavigatorSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.clearToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.excelDefaultDataGridView = new System.Windows.Forms.DataGridView();
-            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.defaultIdColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.defaultFieldColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.plu_ColbindingSource1 = new System.Windows.Forms.BindingSource(this.components);
-            this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.defaultValueColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.excelDefaultBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.bindingNavigator1 = new System.Windows.Forms.BindingNavigator(this.components);
             this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
@@ -115,7 +115,7 @@ namespace DORDANOR
             this.toolStripButton5 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton6 = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton7 = new System.Windows.Forms.ToolStripButton();
+            this.clearDefaultToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.saveButton = new System.Windows.Forms.RadioButton();
             this.exeButton = new System.Windows.Forms.Button();
             this.openButton = new System.Windows.Forms.RadioButton();
@@ -328,9 +328,9 @@ namespace DORDANOR
             this.excelDefaultDataGridView.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.excelDefaultDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.excelDefaultDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.dataGridViewTextBoxColumn1,
-            this.dataGridViewTextBoxColumn2,
-            this.dataGridViewTextBoxColumn3});
+            this.defaultIdColumn,
+            this.defaultFieldColumn,
+            this.defaultValueColumn});
             this.excelDefaultDataGridView.DataSource = this.excelDefaultBindingSource;
             resources.ApplyResources(this.excelDefaultDataGridView, "excelDefaultDataGridView");
             this.excelDefaultDataGridView.Name = "excelDefaultDataGridView";
@@ -339,23 +339,23 @@ namespace DORDANOR
             this.excelDefaultDataGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.FieldColumn_CellFormatting);
             this.excelDefaultDataGridView.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.FieldColumn_CellValueChanged);
             // 
-            // dataGridViewTextBoxColumn1
+            // defaultIdColumn
             // 
-            this.dataGridViewTextBoxColumn1.DataPropertyName = "ID";
-            resources.ApplyResources(this.dataGridViewTextBoxColumn1, "dataGridViewTextBoxColumn1");
-            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            this.defaultIdColumn.DataPropertyName = "ID";
+            resources.ApplyResources(this.defaultIdColumn, "defaultIdColumn");
+            this.defaultIdColumn.Name = "defaultIdColumn";
             // 
-            // dataGridViewTextBoxColumn2
+            // defaultFieldColumn
             // 
-            this.dataGridViewTextBoxColumn2.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.dataGridViewTextBoxColumn2.DataPropertyName = "Field";
-            this.dataGridViewTextBoxColumn2.DataSource = this.plu_ColbindingSource1;
-            this.dataGridViewTextBoxColumn2.DisplayMember = "Display";
-            resources.ApplyResources(this.dataGridViewTextBoxColumn2, "dataGridViewTextBoxColumn2");
-            this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
-            this.dataGridViewTextBoxColumn2.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewTextBoxColumn2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.dataGridViewTextBoxColumn2.ValueMember = "Field";
+            this.defaultFieldColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.defaultFieldColumn.DataPropertyName = "Field";
+            this.defaultFieldColumn.DataSource = this.plu_ColbindingSource1;
+            this.defaultFieldColumn.DisplayMember = "Display";
+            resources.ApplyResources(this.defaultFieldColumn, "defaultFieldColumn");
+            this.defaultFieldColumn.Name = "defaultFieldColumn";
+            this.defaultFieldColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.defaultFieldColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.defaultFieldColumn.ValueMember = "Field";
             // 
             // plu_ColbindingSource1
             // 
@@ -363,12 +363,12 @@ namespace DORDANOR
             this.plu_ColbindingSource1.DataSource = this.uiDataSet;
             this.plu_ColbindingSource1.Filter = "[Field] <> '' AND [Field] <> 'PLUID' AND [Display] <> '#NULL#'";
             // 
-            // dataGridViewTextBoxColumn3
+            // defaultValueColumn
             // 
-            this.dataGridViewTextBoxColumn3.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.dataGridViewTextBoxColumn3.DataPropertyName = "Default";
-            resources.ApplyResources(this.dataGridViewTextBoxColumn3, "dataGridViewTextBoxColumn3");
-            this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
+            this.defaultValueColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.defaultValueColumn.DataPropertyName = "Default";
+            resources.ApplyResources(this.defaultValueColumn, "defaultValueColumn");
+            this.defaultValueColumn.Name = "defaultValueColumn";
             // 
             // excelDefaultBindingSource
             // 
@@ -393,7 +393,7 @@ namespace DORDANOR
             this.toolStripSeparator3,
             this.toolStripButton1,
             this.toolStripButton2,
-            this.toolStripButton7});
+            this.clearDefaultToolStripButton});
             resources.ApplyResources(this.bindingNavigator1, "bindingNavigator1");
             this.bindingNavigator1.MoveFirstItem = this.toolStripButton3;
             this.bindingNavigator1.MoveLastItem = this.toolStripButton6;
@@ -469,12 +469,12 @@ namespace DORDANOR
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             resources.ApplyResources(this.toolStripSeparator3, "toolStripSeparator3");
             // 
-            // toolStripButton7
+            // clearDefaultToolStripButton
             // 
-            this.toolStripButton7.Image = global::DORDANOR.Properties.Resources.New;
-            resources.ApplyResources(this.toolStripButton7, "toolStripButton7");
-            this.toolStripButton7.Name = "toolStripButton7";
-            this.toolStripButton7.Click += new System.EventHandler(this.toolStripButton7_Click);
+            this.clearDefaultToolStripButton.Image = global::DORDANOR.Properties.Resources.New;
+            resources.ApplyResources(this.clearDefaultToolStripButton, "clearDefaultToolStripButton");
+            this.clearDefaultToolStripButton.Name = "clearDefaultToolStripButton";
+            this.clearDefaultToolStripButton.Click += new System.EventHandler(this.clearDefaultToolStripButton_Click);
             // 
             // saveButton
             // 
@@ -561,8 +561,8 @@ namespace DORDANOR
             bindingNavigatorMoveNextItem.Text = Program.GetLang("pw_NextRecord");
             bindingNavigatorMovePreviousItem.Text = Program.GetLang("pw_PreviousRecord");
             clearToolStripButton.Text = Program.GetLang("pw_ClearAll");
-            dataGridViewTextBoxColumn2.HeaderText = Program.GetLang("pw_FieldName");
-            dataGridViewTextBoxColumn3.HeaderText = Program.GetLang("pw_DefaultValue");
+            defaultFieldColumn.HeaderText = Program.GetLang("pw_FieldName");
+            defaultValueColumn.HeaderText = Program.GetLang("pw_DefaultValue");
             exeButton.Text = Program.GetLang("pw_Import_Export");
             fieldColumn.HeaderText = Program.GetLang("pw_FieldName");
             openButton.Text = Program.GetLang("pw_Import_ToSoftware_");
@@ -573,7 +573,7 @@ namespace DORDANOR
             toolStripButton4.Text = Program.GetLang("pw_PreviousRecord");
             toolStripButton5.Text = Program.GetLang("pw_NextRecord");
             toolStripButton6.Text = Program.GetLang("pw_LastRecord");
-            toolStripButton7.Text = Program.GetLang("pw_ClearAll");
+            clearDefaultToolStripButton.Text = Program.GetLang("pw_ClearAll");
             this.Font = Properties.Settings.Default.CustomFont;
 
             string configPath = Application.StartupPath + @"\Combo.xml";
@@ -1241,7 +1241,7 @@ namespace DORDANOR
             }
         }
 
-        private void toolStripButton7_Click(object sender, EventArgs e)
+        private void clearDefaultToolStripButton_Click(object sender, EventArgs e)
         {
             // Same as the mapping clear button, for the default-value rows.
             foreach (DataRowView row in excelDefaultBindingSource)

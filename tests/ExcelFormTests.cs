@@ -62,7 +62,7 @@ namespace DORDANOR.Tests
             {
                 Assert.Equal(1, Ui.Get<BindingSource>(excel, "excelDefaultBindingSource").Count);
                 Ui.Click(excel, "clearToolStripButton_Click");
-                Ui.Click(excel, "toolStripButton7_Click");
+                Ui.Click(excel, "clearDefaultToolStripButton_Click");
             });
             Assert.Empty(Ui.Db().Excel);
             Assert.Empty(Ui.Db().ExcelDefault);
